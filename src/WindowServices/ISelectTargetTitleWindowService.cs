@@ -7,8 +7,14 @@ using Title3DAdapter;
 
 namespace Attributepanel.WindowServices
 {
+    /// <summary>
+    /// ターゲット選択ダイアログのインターフェイス
+    /// </summary>
     public interface ISelectTargetTitleWindowService : IWindowService
     {
+        /// <summary>
+        /// ウィンドウ表示要求イベントを定義します。
+        /// </summary>
         event EventHandler<WindowServiceEventArgs> SelectTargetTitleWindowServiceEvent;
     }
 

@@ -1,6 +1,6 @@
 using System.Windows;
 using Attributepanel.WindowServices;
-using Attributepanel.AttributeSettingItems;
+using Attributepanel.Misc;
 
 namespace Attributepanel.WindowServices
 {
