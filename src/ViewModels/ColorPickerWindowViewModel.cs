@@ -92,6 +92,11 @@ namespace Attributepanel.ViewModels
             SelectedColor = Color.FromRgb(R, G, B);
         }
 
+        public Title3DAdapter.Double3Value GetRGBData()
+        {
+            return new Title3DAdapter.Double3Value(R / 255.0, G / 255.0, B / 255.0);
+        }
+
         private void ExecuteCancelCommand(object obj)
         {
             if (RequestCloseWindow != null)
