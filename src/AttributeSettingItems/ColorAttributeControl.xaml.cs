@@ -20,6 +20,12 @@ namespace Attributepanel.AttributeSettingItems
 
         void ColorAttributeControlDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            if (e.OldValue is IColorPickerWindowService)
+            {
+                (e.OldValue as IColorPickerWindowService).ColorPickerWindowServiceEvent -=
+                    ColorAttributeControlColorPickerWindowServiceEvent;
+            }
+
             if (e.NewValue is IColorPickerWindowService)
             {
                 (e.NewValue as IColorPickerWindowService).ColorPickerWindowServiceEvent +=

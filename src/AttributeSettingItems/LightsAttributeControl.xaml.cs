@@ -21,6 +21,18 @@ namespace Attributepanel.AttributeSettingItems
 
         void LightsAttributeControlDataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
+            if (e.OldValue is IColorPickerWindowService)
+            {
+                (e.OldValue as IColorPickerWindowService).ColorPickerWindowServiceEvent -=
+                    ColorAttributeControlColorPickerWindowServiceEvent;
+            }
+
+            if (e.OldValue is ISelectTargetTitleWindowService)
+            {
+                (e.OldValue as ISelectTargetTitleWindowService).SelectTargetTitleWindowServiceEvent -=
+                    LightsAttributeControlSelectTargetTitleWindowServiceEvent;
+            }
+
             if (e.NewValue is IColorPickerWindowService)
             {
                 (e.NewValue as IColorPickerWindowService).ColorPickerWindowServiceEvent +=
