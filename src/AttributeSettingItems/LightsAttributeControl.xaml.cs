@@ -24,7 +24,7 @@ namespace Attributepanel.AttributeSettingItems
             if (e.OldValue is IColorPickerWindowService)
             {
                 (e.OldValue as IColorPickerWindowService).ColorPickerWindowServiceEvent -=
-                    ColorAttributeControlColorPickerWindowServiceEvent;
+                    LightsAttributeControlColorPickerWindowServiceEvent;
             }
 
             if (e.OldValue is ISelectTargetTitleWindowService)
@@ -36,7 +36,7 @@ namespace Attributepanel.AttributeSettingItems
             if (e.NewValue is IColorPickerWindowService)
             {
                 (e.NewValue as IColorPickerWindowService).ColorPickerWindowServiceEvent +=
-                    ColorAttributeControlColorPickerWindowServiceEvent;
+                    LightsAttributeControlColorPickerWindowServiceEvent;
             }
 
             if (e.NewValue is ISelectTargetTitleWindowService)
@@ -55,7 +55,7 @@ namespace Attributepanel.AttributeSettingItems
             }
         }
 
-        void ColorAttributeControlColorPickerWindowServiceEvent(object sender, WindowServiceEventArgs e)
+        void LightsAttributeControlColorPickerWindowServiceEvent(object sender, WindowServiceEventArgs e)
         {
             if (sender is IColorPickerWindowService)
             {
