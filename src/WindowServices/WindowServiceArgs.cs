@@ -58,10 +58,9 @@ namespace Attributepanel.WindowServices
         {
             if (owner is System.Windows.Window)
             {
-                System.Windows.PresentationSource prse = PresentationSource.FromVisual(owner as Window);
-                System.Windows.Interop.HwndSource hwdsource = prse as System.Windows.Interop.HwndSource;
+                System.Windows.Interop.HwndSource hwndSource = PresentationSource.FromVisual(owner as Window) as System.Windows.Interop.HwndSource;
 
-                Attributepanel.Misc.SetWindowStartupCenterExtension.SetWindowStartupCenter(window, hwdsource.Handle);
+                Attributepanel.Misc.SetWindowStartupCenterExtension.SetWindowStartupCenter(window, hwndSource.Handle);
             }
             else if (owner != null)
             {
@@ -71,7 +70,7 @@ namespace Attributepanel.WindowServices
 
             bool? result = window.ShowDialog();
 
-            return result == true ? true : false;
+            return result == true;
         }
     }
 }
