@@ -67,7 +67,7 @@ namespace Attributepanel.ViewModels
                     _bevelBorderValue = value;
                     Notify("BevelBorderValue");
                     this.Document.PrepareDoAction();
-                    if (_bevelModelSelectIndex < 6)
+                    if (_bevelModelSelectIndex < (int)BevelMode.CustomBevel)
                     {
                         Title3DTitle.SetBevelSize(_bevelBorderValue);
                     }
@@ -91,7 +91,7 @@ namespace Attributepanel.ViewModels
                     _bevelDepthValue = value;
                     Notify("BevelDepthValue");
                     this.Document.PrepareDoAction();
-                    if (_bevelModelSelectIndex < 6)
+                    if (_bevelModelSelectIndex < (int)BevelMode.CustomBevel)
                     {
                         Title3DTitle.SetBevelDepth(_bevelDepthValue);
                     }
@@ -116,7 +116,7 @@ namespace Attributepanel.ViewModels
                     _bevelExtrusionValue = value;
                     Notify("BevelExtrusionValue");
                     this.Document.PrepareDoAction();
-                    if (_bevelModelSelectIndex < 6)
+                    if (_bevelModelSelectIndex < (int)BevelMode.CustomBevel)
                     {
                         Title3DTitle.SetExtrudeSize(_bevelExtrusionValue);
                     }
@@ -140,7 +140,7 @@ namespace Attributepanel.ViewModels
                     _bevelModelSelectIndex = value;
                     Notify("BevelModelSelectIndex");
                     this.Document.PrepareDoAction();
-                    if (_bevelModelSelectIndex < 6)
+                    if (_bevelModelSelectIndex < (int)BevelMode.CustomBevel)
                     {
                         Title3DTitle.SetBevelMode((Title3DAdapter.BevelMode)_bevelModelSelectIndex);
                         UpdateBevelData();
@@ -173,7 +173,7 @@ namespace Attributepanel.ViewModels
                     _bevelPrecisionItem = value;
                     Notify("BevelPrecisionItem");
                     this.Document.PrepareDoAction();
-                    if (_bevelModelSelectIndex < 6)
+                    if (_bevelModelSelectIndex < (int)BevelMode.CustomBevel)
                     {
                         Title3DTitle.SetPrecision(_bevelPrecisionItem);
                     }
@@ -197,7 +197,7 @@ namespace Attributepanel.ViewModels
                     _bevelWeightValue = value;
                     Notify("BevelWeightValue");
                     this.Document.PrepareDoAction();
-                    if (_bevelModelSelectIndex < 6)
+                    if (_bevelModelSelectIndex < (int)BevelMode.CustomBevel)
                     {
                         Title3DTitle.SetBevelExpand(_bevelWeightValue);
                     }
@@ -255,7 +255,7 @@ namespace Attributepanel.ViewModels
                 {
                     _bevelFrontSelectedIndex = value;
                     Notify("BevelFrontSelectedIndex");
-                    if (_bevelModelSelectIndex > 5)
+                    if (_bevelModelSelectIndex >= (int)BevelMode.CustomBevel)
                     {
                         Title3DPlugin.SetPluginDataByUIDescription("Front", Convert.ToString(_bevelFrontSelectedIndex + 1), Keyframe);
                     }
@@ -274,7 +274,7 @@ namespace Attributepanel.ViewModels
                 {
                     _bevelBackSelectedIndex = value;
                     Notify("BevelBackSelectedIndex");
-                    if (_bevelModelSelectIndex > 5)
+                    if (_bevelModelSelectIndex >= (int)BevelMode.CustomBevel)
                     {
                         Title3DPlugin.SetPluginDataByUIDescription("Back", Convert.ToString(_bevelBackSelectedIndex + 1), Keyframe);
                     }
@@ -338,22 +338,21 @@ namespace Attributepanel.ViewModels
 
         private void LoadBevelPluginData(TitleBevelPluginChangedEventArgs e, object sender = null)
         {
-            TitlePluginChangedEventArgs v = e.TitlePluginChangedEventArgs;
-            TitlePluginType type = v.PluginType;
-            if (type == TitlePluginType.Bevel)
-                _bevelModelSelectIndex = 6;
+            TitlePluginChangedEventArgs pluginChangedEventArgs = e.TitlePluginChangedEventArgs;
+            if (pluginChangedEventArgs.PluginType == TitlePluginType.Bevel)
+                _bevelModelSelectIndex = (int)BevelMode.CustomBevel;
             if (!BevelModesList.Contains(System.Windows.Application.Current.Resources["Skin_CustomBevelBevelMode_String"] as string))
             {
                 BevelModesList.Add(System.Windows.Application.Current.Resources["Skin_CustomBevelBevelMode_String"] as string);
                 Notify("BevelModesList");
             }
             Notify("BevelModelSelectIndex");
-            if (v.ChangedValue is AttributesData.PluginData)
+            if (pluginChangedEventArgs.ChangedValue is AttributesData.PluginData)
             {
-                AttributesData.PluginData commandData = (AttributesData.PluginData)v.ChangedValue;
-                _pluginDataPath = commandData.dataPath;
-                Keyframe = commandData.keyframe;
-                Title3DPlugin = commandData.title3DPlugin;
+                AttributesData.PluginData pluginData = (AttributesData.PluginData)pluginChangedEventArgs.ChangedValue;
+                _pluginDataPath = pluginData.dataPath;
+                Keyframe = pluginData.keyframe;
+                Title3DPlugin = pluginData.title3DPlugin;
                 Title3DAdapter.Title3DPluginUIDataDescription uiDataDescription = Title3DPlugin.GetUIDataDescription(Keyframe);
                 string extrusion = uiDataDescription.GetUIDataDescription("Extrusion");
                 _bevelExtrusionValue = Convert.ToInt32(extrusion);
